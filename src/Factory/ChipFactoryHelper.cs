@@ -13,7 +13,6 @@ using Newtonsoft.Json.Linq;
 using Nova.DMLayer.Common;
 using Nova.DMLayer.Object;
 using Nova.SampleFrameWork.Log;
-using Nova.SampleFrameWork.UI.Wpf.UC;
 using Nova.SampleFrameWork.Utilities;
 using Nova.SampleFrameWork.Utilities.Helper;
 using Nova.ProductPlatform.Common.Helper;
@@ -286,7 +285,7 @@ namespace ChipCommon.Factory
             for (int i = 0; i < frameRateVersion?.Count; i++)
             {
                 //如果不能取出最低支持版本，说明不支持
-                if (!IsSupportFreVersion((string)chipType, frameRateVersion[i], false))
+                if (!IsSupportFreVersion(chipType.ToString(), frameRateVersion[i], false))
                 {
                     frameRateVersionRemove.Add(frameRateVersion[i]);
                 }
@@ -541,7 +540,7 @@ namespace ChipCommon.Factory
             for (int i = 0; i < freVerionEnums?.Count; i++)
             {
                 //如果不能取出最低支持版本，说明不支持
-                if (IsSupportFreVersion((string)chipType, freVerionEnums[i], false))
+                if (IsSupportFreVersion(chipType.ToString(), freVerionEnums[i], false))
                 {
                     frameRateVersion.Add(freVerionEnums[i]);
                 }

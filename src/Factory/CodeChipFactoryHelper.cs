@@ -3,7 +3,6 @@ using ChipCommon.Interfaces;
 using Common.Log;
 using Newtonsoft.Json.Linq;
 using Nova.DMLayer.Object;
-using Nova.DMLayer.Object.SOP;
 using Nova.ProductPlatform.Common.Helper;
 using Nova.SampleFrameWork.Log;
 using Nova.SampleFrameWork.Utilities.Helper;

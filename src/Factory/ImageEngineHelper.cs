@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using Nova.DMLayer.Object;
+using ScanBoard = Nova.DMLayer.Object.ScanBoard;
 using ChipCommon.Model;
 
 namespace ChipCommon.Factory

@@ -4,7 +4,6 @@ using Common.Public.Enums;
 using FourthGenProtocolLib;
 using ProtocalLibComomon;
 using SI.ControllerMode.Equipment;
-using Singleton;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,5 +1,4 @@
 using Nova.DMLayer.Object;
-using Nova.DMLayer.Object.UsbConnect;
 using Nova.SampleFrameWork.Common;
 using System;
 

@@ -1,6 +1,5 @@
 using GalaSoft.MvvmLight;
 using Nova.DMLayer.Object;
-using Nova.SampleFrameWork.Common.JsonAg;
 using System;
 
 namespace ChipCommon.Model
