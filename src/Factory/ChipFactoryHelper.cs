@@ -449,7 +449,7 @@ namespace ChipCommon.Factory
             var attribute = assembly.GetCustomAttribute(typeof(GetIsSupportFrequencyAttribte)) as GetIsSupportFrequencyAttribte;
             if (attribute == null || string.IsNullOrEmpty(attribute.GetIsSupportFrequencyFullName))
             {
-                IGetIsSupportFrequency getIsSupportFrequency = Assembly.LoadFile(ConstValue.BasePath + @"\ChipCommon.dll").CreateInstance("ChipCommon.Instances.GetIsSupportFrequencyByName") as IGetIsSupportFrequency;
+                IGetIsSupportFrequency getIsSupportFrequency = Assembly.LoadFrom(ConstValue.BasePath + @"\ChipCommon.dll").CreateInstance("ChipCommon.Instances.GetIsSupportFrequencyByName") as IGetIsSupportFrequency;
                 return getIsSupportFrequency.GetIsSupportFrequency(chipType);
             }
             else

@@ -5,8 +5,7 @@ namespace ChipCommon.Instances
     public class GetIsSupportFrequencyByName : IGetIsSupportFrequency
     {
         /// <summary>
-        /// Every listed name sets false, the same as the default, so this always returns false for
-        /// any name.
+        /// The listed chips support field-frequency adaptation; any other name returns false.
         /// </summary>
         public bool GetIsSupportFrequency(string chipName)
         {
@@ -30,7 +29,7 @@ namespace ChipCommon.Instances
                 case "Chip_XM10480G":
                 case "Chip_NT27002S":
 
-                    IsScan = false;
+                    IsScan = true;
                     break;
             }
             return IsScan;
