@@ -14,13 +14,10 @@ namespace SampleChip
     {
         public ChipPluginAttribute ChipPlugin { get; set; }
 
-        public TransferState State { get; set; }
-
         public int Gain { get; set; }
 
         public void InitParam(TransferState transferState)
         {
-            State = transferState;
         }
     }
 }
