@@ -176,7 +176,7 @@ namespace ChipCommon.Factory
                 }
                 else
                 {
-                    for (int i = 0; i < obj.FrequencyDefaults.Count; i++)
+                    for (int i = 0; i < obj.FrequencyDefaults?.Count; i++)
                     {
                         var codeChip = CodeChipFactoryHelper.GetDecodeChip(codeChipType);
                         if (codeChip != null)
@@ -265,6 +265,12 @@ namespace ChipCommon.Factory
                     //兼容旧的箱体的芯片场频版本
                     type = RetrunFrequency(assemblys, FreVerionEnum.Default, GetIsSupportFrequency(chipType));
                 }
+            }
+            // As in GetChipByJson, a version with no matching class falls back to the chip's
+            // name-based support flag.
+            if (type == null)
+            {
+                type = RetrunFrequency(assemblys, FreVerionEnum.Default, GetIsSupportFrequency(chipType));
             }
             var t = typeof(JsonHelper);//调用JsonHelper的泛型方法
             MethodInfo method = t.GetMethod("FromJson");

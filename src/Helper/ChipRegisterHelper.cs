@@ -79,7 +79,7 @@ namespace ChipCommon.Helper
 
             // Frequencies missing from the fixed table, sorted ascending; their position in this
             // list decides which extra slot they get.
-            var customList = customItem.Where(item => !listKeys.Contains(item.FixedValue)).OrderBy(t=>t.FixedValue).ToList();
+            var customList = customItem?.Where(item => !listKeys.Contains(item.FixedValue)).OrderBy(t=>t.FixedValue).ToList();
 
             if (chipCommon.FrequencyDefaults?.Count > chipCommon.SelectIndex)
             {
