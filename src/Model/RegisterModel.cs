@@ -58,11 +58,11 @@ namespace ChipCommon.Model
                         foreach (var r in register)
                         {
                             #region 创建一个兼容性更好的材质数据生成模式
-                            // An index past the end stops the whole batch, not just this entry, so
-                            // later valid edits are dropped.
+                            // An index past the end skips only this entry; later edits in the
+                            // batch still apply.
                             if (r.Index > Registers.Count - 1)
                             {
-                                return;
+                                continue;
                             }
                             // Only the chosen channel's bit field from StartBitIndex to
                             // EndBitIndex changes; the value is cut to 16 bits and the bit
