@@ -31,13 +31,13 @@ namespace ChipCommon.Factory
                 // The folder is the DLL directory joined with the chip name; every .dll found
                 // under it is a candidate, and only the first in enumeration order is loaded.
                 var filePath = ConstValue.CodeChipDllPath + "\\" + codeChipName;
-                var enumerable = FileHelper.GetAllFilePath(filePath).Where((string x) => x.EndsWith(".dll"));
+                var chipPaths = FileHelper.GetAllFilePath(filePath).Where(x => x.EndsWith(".dll"));
                 // An empty folder makes this index throw, which the catch turns into a logged null
                 // result.
-                string text = enumerable.ToList()[0];
+                string path = chipPaths.ToList()[0];
                 // LoadFrom keeps the file path as load context, so the DLL's own dependencies next
                 // to it can resolve.
-                Assembly assembly = Assembly.LoadFrom(text);
+                Assembly assembly = Assembly.LoadFrom(path);
                 // Only a type carrying ChipPluginAttribute can be created; without one the caller
                 // gets null rather than an exception.
                 var type = RetrunFrequency(assembly);
@@ -75,20 +75,20 @@ namespace ChipCommon.Factory
             try
             {
                 var filePath = ConstValue.CodeChipDllPath + "\\" + codeChipName;
-                var enumerable = FileHelper.GetAllFilePath(filePath).Where((string x) => x.EndsWith(".dll"));
-                string text = enumerable.ToList()[0];
+                var chipPaths = FileHelper.GetAllFilePath(filePath).Where(x => x.EndsWith(".dll"));
+                string path = chipPaths.ToList()[0];
                 Assembly assembly;
                 // Each DLL path is loaded at most once and cached, so repeated JSON loads reuse
                 // the same Assembly and its types stay comparable.
-                if (!CommonConstValue.loadedAssemblies.ContainsKey(text))
+                if (!CommonConstValue.loadedAssemblies.ContainsKey(path))
                 {
                     // Loading from bytes leaves the file unlocked on disk, but the assembly then
                     // has no location to resolve its dependencies from.
-                    var assemblyByte = File.ReadAllBytes(text);
+                    var assemblyByte = File.ReadAllBytes(path);
                     assembly = Assembly.Load(assemblyByte);
-                    CommonConstValue.loadedAssemblies[text] = assembly;
+                    CommonConstValue.loadedAssemblies[path] = assembly;
                 }
-                assembly = CommonConstValue.loadedAssemblies[text];
+                assembly = CommonConstValue.loadedAssemblies[path];
                 var type = RetrunFrequency(assembly);
                 if (type == null) return null;
                 // FromJson is generic and the target type is only known at run time, so it is
@@ -139,12 +139,12 @@ namespace ChipCommon.Factory
             var typeList = assembly.GetTypes();
             foreach (var item in typeList)
             {
-                var sd = item.GetCustomAttribute(typeof(ChipPluginAttribute)) as ChipPluginAttribute;
+                var chipPlugin = item.GetCustomAttribute(typeof(ChipPluginAttribute)) as ChipPluginAttribute;
 
 
                 // The first marked type in GetTypes order wins; further marked types in the same
                 // DLL are ignored.
-                if (sd != null)
+                if (chipPlugin != null)
                 {
                     return item;
                 }
