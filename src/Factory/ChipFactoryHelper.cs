@@ -116,14 +116,14 @@ namespace ChipCommon.Factory
                var assembl = Assembly.Load(tmpAssem);
                 CommonConstValue.loadedAssemblies[path] = assembl;
             }
-            var assemblys = CommonConstValue.loadedAssemblies[path];
+            var assembly = CommonConstValue.loadedAssemblies[path];
             Type type = null;
             // The frequency class is chosen in this order: the card's explicit FreqVersion, then
             // the version stored in the card's saved chip JSON, then the IsVsFreqMode flag. A
             // later fallback below uses the chip's name-based support flag.
             if (CommonConstValue.Instance.ReceiverCardInstance.FreqVersion.HasValue)
             {
-                type = RetrunFrequency(assemblys, CommonConstValue.Instance.ReceiverCardInstance.FreqVersion.Value, null);
+                type = RetrunFrequency(assembly, CommonConstValue.Instance.ReceiverCardInstance.FreqVersion.Value, null);
             }
             else
             {
@@ -132,13 +132,13 @@ namespace ChipCommon.Factory
                     var freqVer = GetFrequeencyVersionFromJson(CommonConstValue.Instance.ReceiverCardInstance);
                     if (freqVer == FreVerionEnum.Default)
                     {
-                        type = RetrunFrequency(assemblys, FreVerionEnum.Default, CommonConstValue.Instance.ReceiverCardInstance.IsVsFreqMode);
+                        type = RetrunFrequency(assembly, FreVerionEnum.Default, CommonConstValue.Instance.ReceiverCardInstance.IsVsFreqMode);
                     }
                     else
                     {
                         //兼容通过箱体参数的场频标志确定扫描卡的场频信息
                         CommonConstValue.Instance.ReceiverCardInstance.FreqVersion = freqVer;
-                        type = RetrunFrequency(assemblys, CommonConstValue.Instance.ReceiverCardInstance.FreqVersion.Value, null);
+                        type = RetrunFrequency(assembly, CommonConstValue.Instance.ReceiverCardInstance.FreqVersion.Value, null);
                     }
 
                 }
@@ -148,14 +148,14 @@ namespace ChipCommon.Factory
             if (type == null)
             {
                 //兼容旧的箱体的芯片场频版本
-                type = RetrunFrequency(assemblys, FreVerionEnum.Default, GetIsSupportFrequency(chipType));
+                type = RetrunFrequency(assembly, FreVerionEnum.Default, GetIsSupportFrequency(chipType));
             }
             var t = typeof(JsonHelper);//调用JsonHelper的泛型方法
             // FromJson is generic, so it is bound to the runtime type through reflection. A null
             // type here makes MakeGenericMethod throw.
             MethodInfo method = t.GetMethod("FromJson");
-            var lassMethod = method.MakeGenericMethod(type);
-            var obj = lassMethod.Invoke(null, new object[] { json }) as IChipCommon;
+            var genericMethod = method.MakeGenericMethod(type);
+            var obj = genericMethod.Invoke(null, new object[] { json }) as IChipCommon;
 
             var lists = new List<object>();
             if (obj != null)
@@ -248,34 +248,34 @@ namespace ChipCommon.Factory
                 assembl = Assembly.Load(tmpAssem);
                 CommonConstValue.loadedAssemblies[path] = assembl;
             }
-            var assemblys = CommonConstValue.loadedAssemblies[path];
+            var assembly = CommonConstValue.loadedAssemblies[path];
             Type type = null;
             if (CommonConstValue.Instance.ReceiverCardInstance.FreqVersion.HasValue)
             {
-                type = RetrunFrequency(assemblys, CommonConstValue.Instance.ReceiverCardInstance.FreqVersion.Value, null);
+                type = RetrunFrequency(assembly, CommonConstValue.Instance.ReceiverCardInstance.FreqVersion.Value, null);
             }
             else
             {
                 if (CommonConstValue.Instance.ReceiverCardInstance.IsVsFreqMode.HasValue)
                 {
-                    type = RetrunFrequency(assemblys, FreVerionEnum.Default, CommonConstValue.Instance.ReceiverCardInstance.IsVsFreqMode);
+                    type = RetrunFrequency(assembly, FreVerionEnum.Default, CommonConstValue.Instance.ReceiverCardInstance.IsVsFreqMode);
                 }
                 else
                 {
                     //兼容旧的箱体的芯片场频版本
-                    type = RetrunFrequency(assemblys, FreVerionEnum.Default, GetIsSupportFrequency(chipType));
+                    type = RetrunFrequency(assembly, FreVerionEnum.Default, GetIsSupportFrequency(chipType));
                 }
             }
             // As in GetChipByJson, a version with no matching class falls back to the chip's
             // name-based support flag.
             if (type == null)
             {
-                type = RetrunFrequency(assemblys, FreVerionEnum.Default, GetIsSupportFrequency(chipType));
+                type = RetrunFrequency(assembly, FreVerionEnum.Default, GetIsSupportFrequency(chipType));
             }
             var t = typeof(JsonHelper);//调用JsonHelper的泛型方法
             MethodInfo method = t.GetMethod("FromJson");
-            var lassMethod = method.MakeGenericMethod(type);
-            var obj = lassMethod.Invoke(null, new object[] { json }) as IChipCommon;
+            var genericMethod = method.MakeGenericMethod(type);
+            var obj = genericMethod.Invoke(null, new object[] { json }) as IChipCommon;
             return obj;
         }
 
@@ -393,10 +393,10 @@ namespace ChipCommon.Factory
 
             var ty = typeof(JsonHelper);//调用JsonHelper的泛型方法
             MethodInfo method = ty.GetMethod("FromJson");
-            var lassMethod = method.MakeGenericMethod(t);
+            var genericMethod = method.MakeGenericMethod(t);
            // Returns null when the JSON yields nothing, and it is the caller's job to cast the
            // result.
-           return lassMethod.Invoke(null, new object[] { json });
+           return genericMethod.Invoke(null, new object[] { json });
         }
        /// <summary>
         /// 获取芯片
@@ -415,7 +415,7 @@ namespace ChipCommon.Factory
                 else
                 {
                     var tmpAssem = File.ReadAllBytes(item);
-                    System.Reflection.Assembly assembl = Assembly.Load(tmpAssem);
+                    Assembly assembl = Assembly.Load(tmpAssem);
                     CommonConstValue.loadedAssemblies[item] = assembl;
                     if (assembl != null)
                     {
@@ -428,9 +428,9 @@ namespace ChipCommon.Factory
 
         public static Window CreateAddFrequency(IChipCommon chipCommon, FrequencyEnum frequencyEnum)
         {
-            var assembly = chipCommon.ChipPlugin.AddFrequencyFullName.Split(',');
-            Type GoalType = System.Reflection.Assembly.LoadFile(ConstValue.BasePath + @"\" + assembly[0]).GetType(assembly[1]);
-            System.Reflection.ConstructorInfo[] ctors = GoalType.GetConstructors();
+            var assemblyStr = chipCommon.ChipPlugin.AddFrequencyFullName.Split(',');
+            Type GoalType = Assembly.LoadFile(ConstValue.BasePath + @"\" + assemblyStr[0]).GetType(assemblyStr[1]);
+            ConstructorInfo[] ctors = GoalType.GetConstructors();
             // The third constructor is picked by position and must accept (FrequencyEnum,
             // IChipCommon). With fewer than three constructors, null is returned.
             if (ctors != null && ctors.Length >= 3)
@@ -623,8 +623,8 @@ namespace ChipCommon.Factory
                 {
                     // Only the first attribute of each property is checked, so DataTypeAttribute
                     // must come first to be picked up.
-                    var gs = x.GetCustomAttributes();
-                    foreach (var item in gs)
+                    var attributes = x.GetCustomAttributes();
+                    foreach (var item in attributes)
                     {
                         if (item.GetType().Name == "DataTypeAttribute")
                             return true;
@@ -657,10 +657,10 @@ namespace ChipCommon.Factory
                 // Each register group is rebuilt from its "RealRegisters" array. Empty groups are
                 // skipped, and Register is replaced only if at least one group was found. A
                 // missing "Register" key throws, and the catch below logs it.
-                foreach (JToken feed in jobj["Register"].Children())
+                foreach (JToken registerGroup in jobj["Register"].Children())
                 {
-                    var feeder = feed["RealRegisters"]?.Parent;
-                    var registerStr = (feeder as JProperty)?.Value.ToString();
+                    var realRegistersProperty = registerGroup["RealRegisters"]?.Parent;
+                    var registerStr = (realRegistersProperty as JProperty)?.Value.ToString();
                     if (string.IsNullOrEmpty(registerStr))
                     {
                         continue;
