@@ -9,7 +9,7 @@ namespace ChipCommon.Instances
         /// </summary>
         public bool GetIsSupportFrequency(string chipName)
         {
-            bool IsScan = false;
+            bool isSupport = false;
             switch (chipName)
             {
                 case "Chip_MBI5354":
@@ -29,10 +29,10 @@ namespace ChipCommon.Instances
                 case "Chip_XM10480G":
                 case "Chip_NT27002S":
 
-                    IsScan = true;
+                    isSupport = true;
                     break;
             }
-            return IsScan;
+            return isSupport;
         }
     }
 }
