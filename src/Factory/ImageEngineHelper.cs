@@ -241,8 +241,7 @@ namespace ChipCommon.Factory
         /// <returns></returns>
         public static object GetPackage<TSource>(TSource packageRequest)
         {
-            object obj = packageRequest;
-            return obj;
+            return packageRequest;
         }
 
     }

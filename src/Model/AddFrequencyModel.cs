@@ -30,11 +30,11 @@ namespace ChipCommon.Model
             {
                 if (FrequencyType == FrequencyTypeEnum.Fixed)
                 {
-                    showText = string.Format("{0} Hz", Math.Round((double)FixedValue, 2));
+                    showText = string.Format("{0} Hz", Math.Round(FixedValue, 2));
                 }
                 else
                 {
-                    showText = string.Format("{0}-{1} Hz", Math.Round((double)RangeValueMin, 2), Math.Round((double)RangeValueMax, 2));
+                    showText = string.Format("{0}-{1} Hz", Math.Round(RangeValueMin, 2), Math.Round(RangeValueMax, 2));
                 }
                 return showText;
             }

@@ -47,15 +47,15 @@ namespace ChipCommon.Model
         {
             if (UC_Resister != null)
             {
-                ((IUCPropertyNotify)UC_Resister.DataContext).UCPropertyNotify += new Action<List<UCPropertyNotifyModel>>(
-                    register =>
+                ((IUCPropertyNotify)UC_Resister.DataContext).UCPropertyNotify +=
+                    notifyModels =>
                     {
                         // Empty or null batches are ignored.
-                        if (register == null || register.Count == 0)
+                        if (notifyModels == null || notifyModels.Count == 0)
                         {
                             return;
                         }
-                        foreach (var r in register)
+                        foreach (var r in notifyModels)
                         {
                             #region 创建一个兼容性更好的材质数据生成模式
                             // An index past the end skips only this entry; later edits in the
@@ -125,7 +125,7 @@ namespace ChipCommon.Model
 
                         #endregion
 
-                    });
+                    };
 
 
 
